@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using ByteDance.Union;
 using UnityEngine;
@@ -82,9 +81,9 @@ public class LunchStart : MonoBehaviour
         ByteDance.Union.LightGameSdkHelper.LightGameSDK.GetAccountService().InitListener();
         //第二步 游戏设置相关登录监听
         //监听 登录成功
-        LGAbsAccountService.Login_Success_Callback = new Action<LGUser, LGApiLoginType>(LoginSuccessCallback);
+        LGAbsAccountService.Login_Success_Callback = LoginSuccessCallback;
         //监听 登录失败
-        LGAbsAccountService.Login_Fail_Callback = new Action<LGSDKBaseResult, LGApiLoginType>(LoginFailCallback);
+        LGAbsAccountService.Login_Fail_Callback = LoginFailCallback;
     }
 
     /// <summary>
