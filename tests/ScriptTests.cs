@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // One class, so the tests that capture the console run one at a time.
-public class JobTests
+public class ScriptTests
 {
     public class NoCanvasScript : CommonCanvasScript<NoCanvasScript>
     {
